@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public static class UtilitiesOs {
+	/// <summary>
+	/// Returns true when the package has a launch intent. Any Java or JNI failure is logged and
+	/// reported as not installed, as on platforms without Android.
+	/// </summary>
+	public static bool IsAppInstalled(string appName) {
+		AndroidJavaObject launchIntent = null;
+		try{
+			AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
+			launchIntent = packageManager.Call<AndroidJavaObject>("getLaunchIntentForPackage", appName);
+		} catch(System.Exception e){
+			Debug.LogError(e.Message);
+		}
+		return launchIntent != null;
+	}
+}
