@@ -10,41 +10,40 @@ public class ComponentTests
 		return new TextAsset(text) { name = name };
 	}
 
+	static T Localized<T>(string key) where T : UIWidget
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		T widget = go.AddComponent<T>();
+		go.AddComponent<UILocalize>().key = key;
+		return widget;
+	}
+
 	[Fact]
 	public void LocalizedWidgetsFollowTheCurrentLanguage()
 	{
 		Localization loc = new GameObject("Localization").AddComponent<Localization>();
 		loc.languages = new[] { Language("English", "Title = Hi\nHello = Hello there\nFlag = flag_en"), Language("German", "Title = Hallo") };
 		loc.currentLanguage = "English";
-		GameObject labelObject = new GameObject("Label");
-		UILabel label = labelObject.AddComponent<UILabel>();
-		labelObject.AddComponent<UILocalize>().key = "Title";
-		labelObject.SendMessage("Start");
+		UILabel label = Localized<UILabel>("Title");
+		label.gameObject.SendMessage("Start");
 		Assert.Equal("Hi", label.text);
 
 		// No key: the label's own text is the key.
-		GameObject ownTextObject = new GameObject("Own text");
-		UILabel ownText = ownTextObject.AddComponent<UILabel>();
+		UILabel ownText = Localized<UILabel>(null);
 		ownText.text = "Hello";
-		ownTextObject.AddComponent<UILocalize>();
-		ownTextObject.SendMessage("Start");
+		ownText.gameObject.SendMessage("Start");
 		Assert.Equal("Hello there", ownText.text);
 
-		GameObject spriteObject = new GameObject("Sprite");
-		UISprite sprite = spriteObject.AddComponent<UISprite>();
-		spriteObject.AddComponent<UILocalize>().key = "Flag";
-		spriteObject.SendMessage("Start");
+		UISprite sprite = Localized<UISprite>("Flag");
+		sprite.gameObject.SendMessage("Start");
 		Assert.Equal("flag_en", sprite.spriteName);
 
 		// An input's own label takes the value as the placeholder, keeping the typed text.
-		GameObject inputObject = new GameObject("Input");
-		UIInput input = inputObject.AddComponent<UIInput>();
-		GameObject inputLabelObject = new GameObject("Input label");
-		inputLabelObject.transform.parent = inputObject.transform;
-		input.label = inputLabelObject.AddComponent<UILabel>();
+		UIInput input = new GameObject("Input").AddComponent<UIInput>();
+		input.label = Localized<UILabel>("Title");
+		input.label.transform.parent = input.transform;
 		input.label.text = "typed";
-		inputLabelObject.AddComponent<UILocalize>().key = "Title";
-		inputLabelObject.SendMessage("Start");
+		input.label.gameObject.SendMessage("Start");
 		Assert.Equal("Hi", input.defaultText);
 		Assert.Equal("typed", input.label.text);
 
