@@ -59,13 +59,10 @@ public class Xml2Table{
 	}
 
 	public static XmlData LoadXmlFromFile(string path){
-		FileStream fs = new FileStream (path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-		StreamReader sr = new StreamReader (fs);
-
-		XmlData data =  new XmlData (sr.ReadToEnd ());
-		sr.Close ();
-		fs.Close();
-		return data;
+		using (FileStream fs = new FileStream (path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+		using (StreamReader sr = new StreamReader (fs)) {
+			return new XmlData (sr.ReadToEnd ());
+		}
     }
 
 	public static XmlData LoadXmlFromString(string content)
@@ -152,8 +149,8 @@ public class Xml2Table{
 			}
 		}
 		/// <summary>
-		/// Only string, int and float are converted; any other T yields default(T). Float parsing
-		/// follows the current culture.
+		/// Only string, int and float are converted; any other T yields default(T). Floats are
+		/// parsed with the invariant culture, as the sheet writes them.
 		/// </summary>
 		private T toVal(string s){
 			if (typeof(T) == typeof(string)){
@@ -163,7 +160,7 @@ public class Xml2Table{
 				return (T)Convert.ChangeType(int.Parse(s), typeof(T));
 			}
 			if (typeof(T)==typeof(float)){
-				return (T)Convert.ChangeType(float.Parse(s, NumberStyles.Number|NumberStyles.Float), typeof(T));
+				return (T)Convert.ChangeType(float.Parse(s, NumberStyles.Number|NumberStyles.Float, CultureInfo.InvariantCulture), typeof(T));
 			}
 			return default(T);
 		}

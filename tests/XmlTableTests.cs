@@ -32,5 +32,10 @@ public class XmlTableTests
 		Assert.Equal(0, ints.GetValue("Foe", "Level"));
 
 		Assert.ThrowsAny<Exception>(() => Xml2Table.GetTable<int>(data, "Missing"));
+
+		// The sheet's dot decimal mark holds on a device whose culture uses a comma.
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		Assert.Equal(1.5f, Xml2Table.GetTable<float>(data, "Stats").GetValue("Hero", "Speed"));
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 	}
 }
