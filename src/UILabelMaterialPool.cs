@@ -47,7 +47,7 @@ public class UILabelMaterialPool
     public void GetMaterial(ref Material material, float sdfFilterWidth, UILabelSettings preset)
     {
         bool initializeMaterial = false;
-        var newMaterial = material;
+        var previousMaterial = material;
         Value value;
         Key key = new Key(sdfFilterWidth, preset);
         if (referencedMaterials.TryGetValue(key, out value))
@@ -104,7 +104,7 @@ public class UILabelMaterialPool
             );
             material.SetTexture(Snid.inst.MainTex, preset.sdfFont.atlas);
         }
-        ReleaseMaterial(newMaterial);
+        ReleaseMaterial(previousMaterial);
     }
 
     /// <summary>
@@ -194,10 +194,6 @@ public class UILabelMaterialPool
 
     public class KeyEqualityComparer : IEqualityComparer<Key>
     {
-        public KeyEqualityComparer()
-            : base()
-        {
-        }
         public bool Equals(Key lhs, Key rhs)
         {
             return lhs.Equals(rhs);
