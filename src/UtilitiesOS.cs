@@ -8,9 +8,9 @@ public static class UtilitiesOs {
 	public static bool IsAppInstalled(string appName) {
 		AndroidJavaObject launchIntent = null;
 		try{
-			AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
+			AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaObject packageManager = currentActivity.Call<AndroidJavaObject>("getPackageManager");
 			launchIntent = packageManager.Call<AndroidJavaObject>("getLaunchIntentForPackage", appName);
 		} catch(System.Exception e){
 			Debug.LogError(e.Message);
