@@ -21,12 +21,12 @@ public class UIOrthoCamera : MonoBehaviour
 
 	void Update ()
 	{
-		float viewport = mCam.rect.yMin * Screen.height;
+		float viewportBottom = mCam.rect.yMin * Screen.height;
 		float viewportTop = mCam.rect.yMax * Screen.height;
 
         // Half the viewport height in pixels times the vertical scale, making one world unit one
         // pixel; a 720-pixel full-screen viewport at scale 1 gives a size of 360.
-        float targetOrthographicSize = (viewportTop - viewport) * 0.5f * mTrans.lossyScale.y;
+        float targetOrthographicSize = (viewportTop - viewportBottom) * 0.5f * mTrans.lossyScale.y;
 
         // Assigns only on a real change, since this runs every frame, also in the editor.
         if (!Mathf.Approximately(mCam.orthographicSize, targetOrthographicSize))
