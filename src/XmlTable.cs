@@ -41,7 +41,7 @@ public class Xml2Table{
 				foreach(var c in r.Descendants(ns+"Cell")){
 					int colIndex = c.Attribute(ns+"Index")!=null?int.Parse(c.Attribute(ns+"Index").Value)-1:row.Count;
 					for (int i=row.Count;i<colIndex;i++) row.Add (string.Empty);
-					row.Add (c.Value.ToString());
+					row.Add (c.Value);
 				}
 				data.Add(row);
 			}
@@ -135,12 +135,12 @@ public class Xml2Table{
 					int realR = startRow+1+r;
 					int realC = startColumn+1+c; 
 					// Cells past the end of a short row read as empty strings.
-					string ch = realC<data[realR].Count? data[realR][realC]: string.Empty;
+					string cell = realC<data[realR].Count? data[realR][realC]: string.Empty;
 					
 					try {
 						// A parse failure is logged and the slot keeps default(T), so bad cells
 						// read as 0 or null.
-						values[r, c] = toVal(ch);
+						values[r, c] = toVal(cell);
 					} catch (Exception e) {
 						Debug.Log (string.Format ("Exception: for table({1}) value in {2}[{3}] , {4}[{5}]\n\n{0}", e, tableName,rowNames[r],realR,
 							columNames[c],realC));
